@@ -24,7 +24,7 @@ namespace Q1
         {
             if (ShareData.English)
             {
-                this.Text = "About TTYT-256";
+                this.Text = "About WELVELIA-256";
                 this.lblVersion.Text = "Version 1.1.1";
                 // Location is set in both branches because the designer places this label at x=26.
                 // Switching language must move it back.

@@ -202,7 +202,6 @@ namespace Q1
                     cmb.Items.Add((82.5).ToString("F1", uiCI));
                     cmb.Items.Add((85.4).ToString("F1", uiCI));
                     cmb.Items.Add((88.5).ToString("F1", uiCI));
-                    cmb.Items.Add((88.5).ToString("F1", uiCI));
                     cmb.Items.Add((91.5).ToString("F1", uiCI));
                     cmb.Items.Add((94.8).ToString("F1", uiCI));
                     cmb.Items.Add((97.4).ToString("F1", uiCI));

@@ -90,7 +90,7 @@ namespace Q1
                 cmbDtmfTime.Items.Add("Off");
                 for (i = 1; i <= 15; i++)
                 {
-                    cmbDtmfTime.Items.Add(string.Format("{0}秒", i));
+                    cmbDtmfTime.Items.Add(string.Format("{0}s", i));
                 }
                 btnCancel.Text = "&Close";
                 btnHelp.Text = "&Help";
