@@ -1717,7 +1717,7 @@ namespace Q1
             this.chkScramble.Enabled = flag;
         }
 
-        private void ShowInfo(string info)
+        internal static void ShowInfo(string info)
         {
             if (ShareData.English)
             {
