@@ -514,12 +514,44 @@ namespace Q1
             try
             {
                 serialPort.Open();
+                // Mono raises DataReceived only on Windows. Elsewhere a poller hands the received
+                // bytes to the same handler while this port stays open.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    new Thread(PollComm) { IsBackground = true }.Start(serialPort);
+                }
                 return true;
             }
             catch (Exception e)//如果端口不存在
             {
                 ShareData.ErrorInfo = e.Message;
                 return false;
+            }
+        }
+
+        /// <summary>
+        /// 轮询串口，收到数据时交给serialPort_DataReceived
+        /// </summary>
+        private void PollComm(object port)
+        {
+            SerialPort openPort = (SerialPort)port;
+            try
+            {
+                while (openPort == serialPort && openPort.IsOpen)
+                {
+                    if (openPort.BytesToRead > 0)
+                    {
+                        serialPort_DataReceived(openPort, null);
+                    }
+                    else
+                    {
+                        Thread.Sleep(5);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                // CloseComm closed the port under the poller, which ends it.
             }
         }
 
