@@ -5,8 +5,8 @@ set -e
 cd "$(dirname "$0")/.."
 gcc -shared -fPIC -o stubs/modemlines.so stubs/modemlines.c -ldl
 dotnet build tests/Q1.Tests -nologo -v q
+export MONO_IOMAP=all LD_PRELOAD="$PWD/stubs/modemlines.so"
 cd tests/Q1.Tests/bin/Debug/net48
-export MONO_IOMAP=all LD_PRELOAD="$PWD/../../../../../stubs/modemlines.so"
 status=0
 xvfb-run -a mono xunit.console.exe Q1.Tests.dll -noshadow -xml results.xml || status=$?
 python3 - <<'PY'
