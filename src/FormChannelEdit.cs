@@ -1335,7 +1335,7 @@ namespace Q1
 
                 }
                 //设置接受频率
-                c2 = (int)(fre * 100000.00);
+                c2 = (int)Math.Round(fre * 100000.00);
                 // Each pair of decimal digits is read again as hex to form a BCD byte. Example:
                 // 145.25 MHz gives c2 = 14525000, so bytes 0..3 become 0x00, 0x50, 0x52, 0x14.
                 // Byte 3 holds only two digits, so 1000 MHz or more would lose its leading digit.
@@ -1400,7 +1400,7 @@ namespace Q1
                 }
 
                 // Same BCD packing as the receive frequency, written into bytes 4–7.
-                c2 = (int)(fre * 100000.00);
+                c2 = (int)Math.Round(fre * 100000.00);
                 //设置发射频率
                 value = String.Format("{0}", c2 % 100);
                 c1 = int.Parse(value, System.Globalization.NumberStyles.HexNumber);

@@ -65,7 +65,7 @@ namespace Q1.Tests
         }
 
         [Fact]
-        public void Frequencies_outside_the_band_are_reported_and_clamped()
+        public void Frequencies_are_clamped_to_the_band_and_stored_to_the_last_digit()
         {
             TextBox rx = Box<TextBox>("txtRxFreq");
             TextBox tx = Box<TextBox>("txtTxFreq");
@@ -75,6 +75,10 @@ namespace Q1.Tests
             Assert.Single(DismissingDialogs(() => Type(tx, "60")));
             Assert.Equal("76,00000", tx.Text);
             Assert.Equal(new byte[] { 0x00, 0x00, 0x80, 0x10, 0x00, 0x00, 0x60, 0x07 }, Record(0).Take(8));
+
+            // 76.0075 times 100000 falls just short of 7600750 in floating point.
+            Type(rx, "76,0075");
+            Assert.Equal(new byte[] { 0x50, 0x07, 0x60, 0x07 }, Record(0).Take(4));
         }
 
         [Fact]
