@@ -34,7 +34,15 @@ namespace Q1.Tests
             infos.Clear();
             progress.Clear();
             ProgramThread programThread = new ProgramThread(new FormMain(), password);
-            programThread.OnInfoEvent += (sender, e) => infos.Add(e);
+            programThread.OnInfoEvent += (sender, e) =>
+            {
+                infos.Add(e);
+                // Cancel, as the user answers the Retry/Cancel prompt.
+                if (e.InfoType == 2)
+                {
+                    programThread.StopThread();
+                }
+            };
             programThread.OnProgressEvent += (sender, e) => { lock (progress) { progress.Add(e.Progress); } };
             if (read)
             {
@@ -99,6 +107,18 @@ namespace Q1.Tests
                 Assert.Equal(4, infos.Single().InfoType);
                 Assert.Equal(Memory(5, ""), ShareData.DataList);
             }
+        }
+
+        [Fact]
+        public void A_radio_that_does_not_answer_times_out_and_Cancel_ends_the_run()
+        {
+            // A pseudo-terminal with nobody at its other end.
+            ShareData.CommPort = "/dev/ptmx";
+
+            Run("", false);
+
+            Assert.Equal(new[] { 2, 3 }, infos.Select(info => info.InfoType));
+            Assert.Equal("Check connection!Retry or cancel?", infos[1].Info);
         }
 
         [Fact]
