@@ -112,6 +112,10 @@ namespace Q1
                 mbProgramStop = false;
                 while (true)
                 {
+                    // Each try reads again from address 0, with no bytes left from an earlier try.
+                    mnProgramAddress = 0;
+                    mnProgressPos = 0;
+                    mnReadLength = 0;
                     //打开串口
                     if (OpenComm() == false)
                     {
@@ -244,6 +248,10 @@ namespace Q1
                 mbProgramConfirm = false;
                 while (true)
                 {
+                    // Each try writes again from address 0, with no bytes left from an earlier try.
+                    mnProgramAddress = 0;
+                    mnProgressPos = 0;
+                    mnReadLength = 0;
                     // 打开串口
                     if (OpenComm() == false)//串口不能任意选择，所以串口出错就可以退出了
                     {
@@ -703,8 +711,9 @@ namespace Q1
                 return;
             }
 
-            // Bytes are appended at mnReadLength, and each call reads at most 99.
-            numBytes = serialPort.Read(readBuffer, mnReadLength, (numBytes > 99) ? 99 : numBytes);
+            // Bytes are appended at mnReadLength, and each call reads at most what readBuffer
+            // still has room for.
+            numBytes = serialPort.Read(readBuffer, mnReadLength, Math.Min(numBytes, readBuffer.Length - mnReadLength));
             mnReadLength += numBytes;
             switch (mnProgramStep)
             {

@@ -27,12 +27,15 @@ namespace Q1.Tests
 
         private void Run(string password, bool read)
         {
+            Run(NewProgramThread(password), read);
+        }
+
+        private ProgramThread NewProgramThread(string password)
+        {
             if (ShareData.CommPort == "")
             {
                 ShareData.CommPort = StandInRadio.Port;
             }
-            infos.Clear();
-            progress.Clear();
             ProgramThread programThread = new ProgramThread(new FormMain(), password);
             programThread.OnInfoEvent += (sender, e) =>
             {
@@ -44,6 +47,13 @@ namespace Q1.Tests
                 }
             };
             programThread.OnProgressEvent += (sender, e) => { lock (progress) { progress.Add(e.Progress); } };
+            return programThread;
+        }
+
+        private void Run(ProgramThread programThread, bool read)
+        {
+            infos.Clear();
+            progress.Clear();
             if (read)
             {
                 programThread.ProgramReadThread();
@@ -85,6 +95,28 @@ namespace Q1.Tests
             }
             Assert.Equal(0x700, progress.Last());
             Assert.Equal(4, infos.Single().InfoType);
+        }
+
+        [Fact]
+        public void Each_run_on_one_ProgramThread_starts_again_at_address_0()
+        {
+            byte[] memory = Memory(6, "1234");
+            byte[] image = Memory(7, "5678");
+            ProgramThread programThread = NewProgramThread("1234");
+
+            using (StandInRadio radio = new StandInRadio(memory))
+            {
+                Run(programThread, true);
+                Array.Clear(ShareData.DataList, 0, 0x800);
+                Run(programThread, true);
+                Assert.Equal(memory, ShareData.DataList);
+                Assert.Equal(new[] { 0x10, 0x20 }, progress.Take(2));
+
+                Array.Copy(image, ShareData.DataList, 0x800);
+                Run(programThread, false);
+                Assert.Equal(image.Take(0x700).Concat(memory.Skip(0x700)), radio.Memory);
+                Assert.Equal(4, infos.Single().InfoType);
+            }
         }
 
         [Fact]
