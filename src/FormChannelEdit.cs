@@ -1602,9 +1602,9 @@ namespace Q1
 
 
                     //判断是否反向
-                    if (str1.Substring(str1.Length - 1, 1) == "I")
+                    if (sb.ToString().Substring(4, 1) == "I")
                     {
-                        // 0x80 marks inverted polarity, taken from the last character typed.
+                        // 0x80 marks inverted polarity, taken from the suffix shown in the box.
                         dcs = dcs | 0x80;
                     }
                 }

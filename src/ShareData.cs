@@ -186,15 +186,18 @@ namespace Q1
                     // The bound is the file's byte count, but it walks the decoded string. The two
                     // agree only while every character decodes to one byte, which holds for the
                     // ASCII header and hex digits written by WriteFile.
+                    // The bytes are gathered in a copy, so a file that fails leaves DataList whole.
+                    byte[] dataList = (byte[])ShareData.DataList.Clone();
                     while (count < bufferLength)
                     {
                         // Every two hex characters become one byte, so "0A" gives 0x0A. A file
                         // with more than 0x800 pairs after the header runs past DataList, and an
                         // odd trailing character makes Substring throw. Both end in the catch and
                         // are reported through errorInfo.
-                        ShareData.DataList[dataLength++] = Convert.ToByte(fileContents.Substring(count, 2), 16);
+                        dataList[dataLength++] = Convert.ToByte(fileContents.Substring(count, 2), 16);
                         count += 2;
                     }
+                    Array.Copy(dataList, ShareData.DataList, dataList.Length);
 
                     errorInfo = "";
                     return true;
