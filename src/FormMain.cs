@@ -18,8 +18,7 @@ namespace Q1
         private FormChannelEdit formChannelEdit = null;
 
         /// <summary>
-        /// The run in progress, null when the port is free. A new ProgramThread serves each run,
-        /// because its address and progress start at 0 only in the constructor.
+        /// The run in progress, null when the port is free. A new ProgramThread serves each run.
         /// </summary>
         private ProgramThread programThread = null;
         private bool programRead = false;
