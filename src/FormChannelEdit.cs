@@ -736,7 +736,7 @@ namespace Q1
             //求解码频率
             str = "";
 
-            if (!String.IsNullOrEmpty(this.txtRxFreq.Text.ToString()))
+            if (!String.IsNullOrEmpty(this.txtRxFreq.Text))
             {
                 // 0xFF in both bytes means no tone. This test must come before the DCS test,
                 // because 0xFF also has the 0x20 DCS bit set.
@@ -841,7 +841,7 @@ namespace Q1
             //求编码频率
 
             str = "";
-            if (!String.IsNullOrEmpty(this.txtRxFreq.Text.ToString()))
+            if (!String.IsNullOrEmpty(this.txtRxFreq.Text))
             {
                 if (ShareData.DataList[offset + 10] == 255 && ShareData.DataList[offset + 11] == 255)
                 {
@@ -929,7 +929,7 @@ namespace Q1
 
             strTemp = "";
 
-            if (!String.IsNullOrEmpty(this.txtRxFreq.Text.ToString()))
+            if (!String.IsNullOrEmpty(this.txtRxFreq.Text))
             {
 
                 // Bit 0x20 of byte 13 set means High power. FindString matches an item by its
@@ -2039,8 +2039,7 @@ namespace Q1
                 this.chk1750.Checked = false;
                 data = ShareData.DataList[16 + currentChannel * 16 + 12];
                 data = (byte)(data & 0xDF);
-                temp = 0;
-                ShareData.DataList[16 + currentChannel * 16 + 12] = (byte)(data | temp);
+                ShareData.DataList[16 + currentChannel * 16 + 12] = data;
             }
         }
 
@@ -2060,8 +2059,7 @@ namespace Q1
                 this.chkPttID.Checked = false;
                 data = ShareData.DataList[16 + currentChannel * 16 + 12];
                 data = (byte)(data & 0xFB);
-                temp = 0;
-                ShareData.DataList[16 + currentChannel * 16 + 12] = (byte)(data | temp);
+                ShareData.DataList[16 + currentChannel * 16 + 12] = data;
             }
         }
 
