@@ -1225,8 +1225,8 @@ namespace Q1
 
 
             double fre = 0.00;
-            int c1 = 0;
-            int c2 = 0;
+            int bcdByte = 0;
+            int freqDigits = 0;
 
 
             // Text that cannot be parsed becomes 0 and is then raised to RadioFreqLow by the range
@@ -1335,25 +1335,26 @@ namespace Q1
 
                 }
                 //设置接受频率
-                c2 = (int)Math.Round(fre * 100000.00);
+                freqDigits = (int)Math.Round(fre * 100000.00);
                 // Each pair of decimal digits is read again as hex to form a BCD byte. Example:
-                // 145.25 MHz gives c2 = 14525000, so bytes 0..3 become 0x00, 0x50, 0x52, 0x14.
-                // Byte 3 holds only two digits, so 1000 MHz or more would lose its leading digit.
-                value = String.Format("{0}", c2 % 100);
-                c1 = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
-                ShareData.DataList[16 + row * 16] = (byte)c1;
+                // 145.25 MHz gives freqDigits = 14525000, so bytes 0..3 become 0x00, 0x50, 0x52,
+                // 0x14. Byte 3 holds only two digits, so 1000 MHz or more would lose its leading
+                // digit.
+                value = String.Format("{0}", freqDigits % 100);
+                bcdByte = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
+                ShareData.DataList[16 + row * 16] = (byte)bcdByte;
 
-                value = String.Format("{0}", ((c2 / 100) % 100));
-                c1 = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
-                ShareData.DataList[16 + row * 16 + 1] = (byte)c1;
+                value = String.Format("{0}", ((freqDigits / 100) % 100));
+                bcdByte = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
+                ShareData.DataList[16 + row * 16 + 1] = (byte)bcdByte;
 
-                value = String.Format("{0}", ((c2 / 10000) % 100));
-                c1 = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
-                ShareData.DataList[16 + row * 16 + 2] = (byte)c1;
+                value = String.Format("{0}", ((freqDigits / 10000) % 100));
+                bcdByte = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
+                ShareData.DataList[16 + row * 16 + 2] = (byte)bcdByte;
 
-                value = String.Format("{0}", ((c2 / 1000000) % 100));
-                c1 = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
-                ShareData.DataList[16 + row * 16 + 3] = (byte)c1;
+                value = String.Format("{0}", ((freqDigits / 1000000) % 100));
+                bcdByte = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
+                ShareData.DataList[16 + row * 16 + 3] = (byte)bcdByte;
 
                 //不可编辑下发射频率跟随接收频率
 
@@ -1365,21 +1366,21 @@ namespace Q1
                     ChangeState(true);
                     this.txtTxFreq.Text = content;
 
-                    value = String.Format("{0}", (c2 % 100));
-                    c1 = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
-                    ShareData.DataList[16 + row * 16 + 4] = (byte)c1;
+                    value = String.Format("{0}", (freqDigits % 100));
+                    bcdByte = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
+                    ShareData.DataList[16 + row * 16 + 4] = (byte)bcdByte;
 
-                    value = String.Format("{0}", ((c2 / 100) % 100));
-                    c1 = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
-                    ShareData.DataList[16 + row * 16 + 5] = (byte)c1;
+                    value = String.Format("{0}", ((freqDigits / 100) % 100));
+                    bcdByte = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
+                    ShareData.DataList[16 + row * 16 + 5] = (byte)bcdByte;
 
-                    value = String.Format("{0}", ((c2 / 10000) % 100));
-                    c1 = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
-                    ShareData.DataList[16 + row * 16 + 6] = (byte)c1;
+                    value = String.Format("{0}", ((freqDigits / 10000) % 100));
+                    bcdByte = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
+                    ShareData.DataList[16 + row * 16 + 6] = (byte)bcdByte;
 
-                    value = String.Format("{0}", ((c2 / 1000000) % 100));
-                    c1 = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
-                    ShareData.DataList[16 + row * 16 + 7] = (byte)c1;
+                    value = String.Format("{0}", ((freqDigits / 1000000) % 100));
+                    bcdByte = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
+                    ShareData.DataList[16 + row * 16 + 7] = (byte)bcdByte;
                 }
 
             }
@@ -1400,23 +1401,23 @@ namespace Q1
                 }
 
                 // Same BCD packing as the receive frequency, written into bytes 4–7.
-                c2 = (int)Math.Round(fre * 100000.00);
+                freqDigits = (int)Math.Round(fre * 100000.00);
                 //设置发射频率
-                value = String.Format("{0}", c2 % 100);
-                c1 = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
-                ShareData.DataList[16 + row * 16 + 4] = (byte)c1;
+                value = String.Format("{0}", freqDigits % 100);
+                bcdByte = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
+                ShareData.DataList[16 + row * 16 + 4] = (byte)bcdByte;
 
-                value = String.Format("{0}", ((c2 / 100) % 100));
-                c1 = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
-                ShareData.DataList[16 + row * 16 + 5] = (byte)c1;
+                value = String.Format("{0}", ((freqDigits / 100) % 100));
+                bcdByte = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
+                ShareData.DataList[16 + row * 16 + 5] = (byte)bcdByte;
 
-                value = String.Format("{0}", ((c2 / 10000) % 100));
-                c1 = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
-                ShareData.DataList[16 + row * 16 + 6] = (byte)c1;
+                value = String.Format("{0}", ((freqDigits / 10000) % 100));
+                bcdByte = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
+                ShareData.DataList[16 + row * 16 + 6] = (byte)bcdByte;
 
-                value = String.Format("{0}", ((c2 / 1000000) % 100));
-                c1 = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
-                ShareData.DataList[16 + row * 16 + 7] = (byte)c1;
+                value = String.Format("{0}", ((freqDigits / 1000000) % 100));
+                bcdByte = int.Parse(value, System.Globalization.NumberStyles.HexNumber);
+                ShareData.DataList[16 + row * 16 + 7] = (byte)bcdByte;
 
             }
 
@@ -1699,22 +1700,22 @@ namespace Q1
         }
 
 
-        private void ChangeState(bool flag)
+        private void ChangeState(bool enabled)
         {
             // true enables every option of a channel that has a receive frequency; false disables
             // them and makes the transmit box read-only.
-            this.txtTxFreq.ReadOnly = !flag;
-            this.cmbDecode.Enabled = flag;
-            this.cmbEncode.Enabled = flag;
-            this.cmbTxPower.Enabled = flag;
-            this.cmbSpace.Enabled = flag;
-            this.cmbBusyLock.Enabled = flag;
-            this.cmbScrambleType.Enabled = flag;
-            this.chkScanAdd.Enabled = flag;
-            this.chkLocalID.Enabled = flag;
-            this.chkPttID.Enabled = flag;
-            this.chk1750.Enabled = flag;
-            this.chkScramble.Enabled = flag;
+            this.txtTxFreq.ReadOnly = !enabled;
+            this.cmbDecode.Enabled = enabled;
+            this.cmbEncode.Enabled = enabled;
+            this.cmbTxPower.Enabled = enabled;
+            this.cmbSpace.Enabled = enabled;
+            this.cmbBusyLock.Enabled = enabled;
+            this.cmbScrambleType.Enabled = enabled;
+            this.chkScanAdd.Enabled = enabled;
+            this.chkLocalID.Enabled = enabled;
+            this.chkPttID.Enabled = enabled;
+            this.chk1750.Enabled = enabled;
+            this.chkScramble.Enabled = enabled;
         }
 
         internal static void ShowInfo(string info)

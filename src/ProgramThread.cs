@@ -88,7 +88,7 @@ namespace Q1
 
         public string RadioPassword
         {
-            set { radioPassword = value; }  //更新secret_code
+            set { radioPassword = value; }  //更新密码
         }
 
         /// <summary>
